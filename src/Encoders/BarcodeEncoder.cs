@@ -40,16 +40,15 @@ namespace BarcodeSimulator.Encoders
 
         private static BarcodeType GetBarcodeType(List<BarcodeBlock> barcodeBlocks)
         {
-                var list = barcodeBlocks;
-            if (list != null)
+            if (barcodeBlocks != null)
             {
                 // A single block without a prefix is plain Code 128; any block with a prefix makes
                 // the whole barcode GS1.
-                if(list.Count == 1 && list.First().Prefix == string.Empty)
+                if(barcodeBlocks.Count == 1 && barcodeBlocks.First().Prefix == string.Empty)
                 {
                     return BarcodeType.Code128;
                 }
-                else if (list.Exists(x => x.Prefix != string.Empty))
+                else if (barcodeBlocks.Exists(x => x.Prefix != string.Empty))
                 {
                     return BarcodeType.GS1;
                 }
@@ -107,11 +106,10 @@ namespace BarcodeSimulator.Encoders
                     }
                     else
                     {
-                        var block = barcodeBlock;
                         if (barcodeType == BarcodeType.GS1)
                         {
                             encodedBarcode += Convert.ToChar(SpecialSymbolsDictionary.GetCharNumber("FNC1")).ToString();
-                            encodedBarcode += (block.Prefix + block.Code);
+                            encodedBarcode += barcodeBlock.Prefix + barcodeBlock.Code;
                         }
                     }                    
                 }
